@@ -2,7 +2,7 @@ using Brimerel.Agent.Service.Contracts.DeviceCommunication;
 
 namespace Brimerel.Agent.PluginInterface.Mapper
 {
-  public static  class  SystemInformationMapper
+    public static class SystemInformationMapper
     {
         /// <summary>
         /// A null source still yields a non-null result with every field null. SoftwareVersion
@@ -18,7 +18,7 @@ namespace Brimerel.Agent.PluginInterface.Mapper
                  ModelName = TNGSysInfo?.ModelName,
                  Description = TNGSysInfo?.ModelName,
                  FirmwareVersion = TNGSysInfo?.SoftwareVersion,
-                 Type =TNGSysInfo?.Type,
+                 Type = TNGSysInfo?.Type,
              };
     }
 }
